@@ -153,6 +153,8 @@ namespace Grouping {
                             noOfRecords = " (" + e.Record.ViewableChildRecords.Count + " items)";
                         else
                             noOfRecords = " (" + e.Record.ViewableChildRecords.Count + " item)";
+                        // The group row shows its value followed by the count
+                        groupRecord.Description = groupRecord.Value + noOfRecords;
                     }
                 }
             }
