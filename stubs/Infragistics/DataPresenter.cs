@@ -22,8 +22,8 @@ namespace Infragistics.Windows.DataPresenter
         public System.Collections.IEnumerable DataSource { get; set; }
         public System.Collections.Generic.List<FieldLayout> FieldLayouts { get; } = new System.Collections.Generic.List<FieldLayout>();
 
-        public event System.EventHandler<Events.InitializeRecordEventArgs> InitializeRecord;
-        public event System.EventHandler<Events.GroupingEventArgs> Grouping;
+        public event System.EventHandler<Infragistics.Windows.DataPresenter.Events.InitializeRecordEventArgs> InitializeRecord;
+        public event System.EventHandler<Infragistics.Windows.DataPresenter.Events.GroupingEventArgs> Grouping;
     }
 
     public class XamDataGrid : DataPresenterBase
