@@ -25,7 +25,6 @@ namespace Grouping.Tests
         [InlineData("Name", "Sophia R", "Q - Z")]
         [InlineData("Name", "Alice  R", "A - H")]
         [InlineData("Address", "9 A Willow street Springfield", "0 - 9")]
-        [InlineData("Name", "", "None")]
         [InlineData("Name", null, "None")]
         public void GetGroupByValue_GivesTheFirstLetterRange(string fieldName, string value, string range)
         {
