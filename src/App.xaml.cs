@@ -233,9 +233,9 @@ namespace Grouping {
                 // returns for an empty cell.
                 if (string.IsNullOrEmpty(groupingText))
                     groupingText = "None";
-                // A cell value that is not a string counts as a member of any group, so such
-                // records are never split out.
-                if (!(cellValue is string))
+                // A cell value that is neither a string nor null counts as a member of any group,
+                // so such records are never split out. A null cell goes to "None".
+                if (cellValue != null && !(cellValue is string))
                     return true;
                 else
                 {
