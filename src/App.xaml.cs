@@ -91,7 +91,7 @@ namespace Grouping {
                     case "Name":
                     case "DisplayName":
                     case "Address":
-                        ((Infragistics.Windows.DataPresenter.DataPresenterBase)grdSearchList).FieldLayouts[0].Fields[fieldDescription.FieldName].Settings.GroupByEvaluator = new FileNameGroupEvaluator();
+                        grdSearchList.FieldLayouts[0].Fields[fieldDescription.FieldName].Settings.GroupByEvaluator = new FileNameGroupEvaluator();
                         break;
                     case "Size":
                         break;
